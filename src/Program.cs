@@ -32,9 +32,8 @@ namespace DeleteSkypeHistory {
     private static Assembly currentDomain_AssemblyResolve(object sender, ResolveEventArgs args) {
       //load System.Data.SQLite library. It's placed in a subfolder
       if (args.Name.Contains("System.Data.SQLite")) {
-        // The folder is based on the current working directory rather than the executable's
-        // folder, so starting the program from another directory makes this load fail.
-        String folderPath = System.IO.Path.Combine(Environment.CurrentDirectory, "Native");
+        // The folder is based on the executable's folder, so the load works from any working directory.
+        String folderPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Native");
         // IntPtr.Size is 8 in a 64-bit process and 4 in a 32-bit one, which chooses the matching
         // native build of the library.
         if (IntPtr.Size == 8) {

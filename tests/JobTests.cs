@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DeleteSkypeHistory.BusinessObjects;
 using DeleteSkypeHistory.DataObjects;
@@ -24,6 +25,29 @@ namespace DeleteSkypeHistory.Tests
                 UCSelectOperation page = Ui.Field<UCSelectOperation>(wizard, "ucSelectOperation");
                 Assert.True(page.Visible);
                 Assert.Equal(new[] { "echo.user" }, Ui.Field<ComboBox>(page, "cbSkypeAccounts").Items.Cast<object>().Select(a => a.ToString()));
+            }
+        }
+
+        [Fact]
+        public void Start_FromAnotherFolder_LoadsSqliteFromExeFolder()
+        {
+            string native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Native");
+            string folder = Path.Combine(native, Environment.Is64BitProcess ? "64" : "32");
+            string current = Environment.CurrentDirectory;
+            Directory.CreateDirectory(folder);
+            File.Copy(typeof(System.Data.SQLite.SQLiteConnection).Assembly.Location, Path.Combine(folder, "System.Data.SQLite.DLL"), true);
+            try
+            {
+                Environment.CurrentDirectory = Path.GetTempPath();
+                MethodInfo resolve = typeof(WizardForm).Assembly.GetType("DeleteSkypeHistory.Program")
+                    .GetMethod("currentDomain_AssemblyResolve", BindingFlags.NonPublic | BindingFlags.Static);
+                object loaded = resolve.Invoke(null, new object[] { null, new ResolveEventArgs("System.Data.SQLite, Version=2.0.4.0") });
+                Assert.Equal("System.Data.SQLite", ((Assembly)loaded).GetName().Name);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+                Directory.Delete(native, true);
             }
         }
 

@@ -114,6 +114,7 @@ namespace DeleteSkypeHistory.UIElements
             {
                 RegisterWarningForm regForm = new RegisterWarningForm();
                 regForm.ShowDialog(this);
+                regForm.Dispose();
                 isLicense = ActivationManager.IsLicensed();
             }
             if (isLicense)
@@ -134,6 +135,7 @@ namespace DeleteSkypeHistory.UIElements
             {
                 CloseSkypeForm closeSkypeForm = new CloseSkypeForm(data.SkypeLogin);
                 DialogResult dr = closeSkypeForm.ShowDialog();
+                closeSkypeForm.Dispose();
                 if (dr == DialogResult.OK)
                 {
                     result = this._tryToCloseSkype(data);

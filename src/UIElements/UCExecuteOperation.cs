@@ -95,6 +95,7 @@ namespace DeleteSkypeHistory.UIElements
                 // in place behind it.
                 ErrorReportForm errorForm = new ErrorReportForm(ex);
                 errorForm.ShowDialog();
+                errorForm.Dispose();
             }
         }
 
