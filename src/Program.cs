@@ -16,9 +16,8 @@ namespace DeleteSkypeHistory {
     static void Main() {
       // Both handlers are attached before any form is created, so failures during the wizard's
       // startup are caught as well.
-      AppDomain currentDomain = AppDomain.CurrentDomain;
       //resolve references
-      currentDomain.AssemblyResolve += currentDomain_AssemblyResolve;
+      AppDomain.CurrentDomain.AssemblyResolve += currentDomain_AssemblyResolve;
       //register how to handle unhanded exceptions
       Application.ThreadException += Application_ThreadException;
       AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
@@ -44,9 +43,7 @@ namespace DeleteSkypeHistory {
 
         folderPath = System.IO.Path.Combine(folderPath, "System.Data.SQLite.DLL");
 
-        Assembly MyAssembly = Assembly.LoadFrom(folderPath);
-
-        return MyAssembly;
+        return Assembly.LoadFrom(folderPath);
       }
 
       // Returning null leaves every other assembly to the default loader.

@@ -245,9 +245,8 @@ group by c.Id, c.SkypeName, c.FullName";
     public static BackupInfo BackupSkypeDb(string pathToSkypeDb, string pathToBackup = null, string filenameOfBackup = null) {
       BackupInfo result = new BackupInfo();
       if (File.Exists(pathToSkypeDb)) {
-        string correctPathToBackup = string.Empty;
         // An empty or null folder means the backup goes next to the database.
-        correctPathToBackup = string.IsNullOrEmpty(pathToBackup) ? Path.GetDirectoryName(pathToSkypeDb) : pathToBackup;
+        string correctPathToBackup = string.IsNullOrEmpty(pathToBackup) ? Path.GetDirectoryName(pathToSkypeDb) : pathToBackup;
         if (!correctPathToBackup.EndsWith(string.Empty + Path.DirectorySeparatorChar)) {
           correctPathToBackup += Path.DirectorySeparatorChar;
         }
@@ -451,8 +450,7 @@ group by c.Id, c.SkypeName, c.FullName";
       return result;
     }
     private static SQLiteConnection createConnection(string pathToSkypeDb) {
-      SQLiteConnection result = new SQLiteConnection(String.Format("Data Source={0}", pathToSkypeDb));
-      return result;
+      return new SQLiteConnection(String.Format("Data Source={0}", pathToSkypeDb));
     }
 
     /// <summary>

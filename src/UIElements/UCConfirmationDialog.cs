@@ -20,8 +20,6 @@ namespace DeleteSkypeHistory.UIElements
         /// </summary>
         public void InitializeControl(DataStorage data)
         {
-            Font defaultFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
-                RichTextBoxFormatter.FONT_SIZE_DEFAULT, FontStyle.Regular);
             // boldNormalFont is regular weight at FONT_SIZE_BIG; only boldBigFont is bold.
             Font boldNormalFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Regular);
@@ -130,7 +128,6 @@ namespace DeleteSkypeHistory.UIElements
         private bool _tryToCloseSkype(DataStorage data)
         {
             bool result = true;
-            System.Diagnostics.Process[] processList = System.Diagnostics.Process.GetProcesses();
             if (SkypeDbManager.CheckIfSkypeDbIsLocked(data.SkypeLogin.PhysicalPath))
             {
                 CloseSkypeForm closeSkypeForm = new CloseSkypeForm(data.SkypeLogin);

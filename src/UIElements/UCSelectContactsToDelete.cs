@@ -23,8 +23,7 @@ namespace DeleteSkypeHistory.UIElements
         {
             // The contact load runs through BusyIndicatorForm, which returns object. The cast
             // relies on GetSkypeContacts returning a List.
-            OperationDeletage contactsDeletage = GetSkypeContacts;
-            _contacts = (List<SkypeContact>) BusyIndicatorForm.ExecuteActionAsync(contactsDeletage, data.SkypeLogin.PhysicalPath);
+            _contacts = (List<SkypeContact>) BusyIndicatorForm.ExecuteActionAsync(GetSkypeContacts, data.SkypeLogin.PhysicalPath);
             _contactsStrings = _contacts.ConvertAll<string>(a => a.DisplayName);
 
             tbSkypeName.Text = (data.SkypeLogin == null) ? string.Empty : data.SkypeLogin.ToString();
@@ -121,7 +120,7 @@ namespace DeleteSkypeHistory.UIElements
             List<string> selectedContacts = (List<string>)lbContactsToDelete.DataSource;
             // Names already chosen are hidden. The filter is a case-insensitive substring match on
             // the display name.
-            List<string> contactsToShow = _contactsStrings.FindAll(a => !selectedContacts.Contains(a)).ToList();
+            List<string> contactsToShow = _contactsStrings.FindAll(a => !selectedContacts.Contains(a));
             if (!string.IsNullOrEmpty(tbFilter.Text))
                 contactsToShow = contactsToShow.FindAll(a => a.ToUpper().Contains(tbFilter.Text.ToUpper()));
 
