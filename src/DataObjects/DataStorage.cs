@@ -6,7 +6,7 @@ namespace DeleteSkypeHistory.DataObjects {
   /// Stores info about the deletion of a Skype history
   /// </summary>
   public class DataStorage {
-    private SkypeAccount _skypeLoging;
+    private SkypeAccount _skypeLogin;
     /// <summary>
     /// These defaults match the ones the SkypeLogin setter puts back when a different account is
     /// chosen.
@@ -32,15 +32,15 @@ namespace DeleteSkypeHistory.DataObjects {
     /// </summary>
     public SkypeAccount SkypeLogin {
       get {
-        return _skypeLoging;
+        return _skypeLogin;
       }
       set {
         // A null value throws NullReferenceException once an account is already set; picking the
         // same login again leaves the selections unchanged.
-        if (_skypeLoging == null || (_skypeLoging.LoginName != value.LoginName
-            || _skypeLoging.IsWin8App != value.IsWin8App)) {
+        if (_skypeLogin == null || (_skypeLogin.LoginName != value.LoginName
+            || _skypeLogin.IsWin8App != value.IsWin8App)) {
           _operation = OperationType.DeleteSelected;
-          _skypeLoging = value;
+          _skypeLogin = value;
           // Contacts, the backup flag and the chosen restore file belong to one account, so they
           // are cleared to stop them being used on another account's database.
           this._contactsToDelete.Clear();

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DeleteSkypeHistory.UIElements
 {
-    public delegate object OperationDeletage(object parameter);
+    public delegate object OperationDelegate(object parameter);
 
     public partial class BusyIndicatorForm : Form
     {
@@ -18,7 +18,7 @@ namespace DeleteSkypeHistory.UIElements
         /// window. The form closes when the work ends; an exception of the operation is thrown
         /// again here, on the caller's thread.
         /// </summary>
-        public static object ExecuteActionAsync(OperationDeletage operation, object parameter)
+        public static object ExecuteActionAsync(OperationDelegate operation, object parameter)
         {
             RunWorkerCompletedEventArgs completed = null;
             using (BusyIndicatorForm form = new BusyIndicatorForm())

@@ -20,8 +20,7 @@ namespace DeleteSkypeHistory.UIElements
         /// </summary>
         public void InitializeControl(DataStorage data)
         {
-            // boldNormalFont is regular weight at FONT_SIZE_BIG; only boldBigFont is bold.
-            Font boldNormalFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
+            Font bigFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Regular);
             Font boldBigFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Bold);
@@ -31,7 +30,7 @@ namespace DeleteSkypeHistory.UIElements
             rtbText.Clear();
 
             // Skype account
-            rtbText.Append("Skype account: ", boldNormalFont, Color.Black);
+            rtbText.Append("Skype account: ", bigFont, Color.Black);
             rtbText.AppendNewLine(data.SkypeLogin.ToString(), boldBigFont, Color.Black);
 
             rtbText.AppendNewLine();
@@ -41,13 +40,13 @@ namespace DeleteSkypeHistory.UIElements
                 // Text for delete all operation
                 case OperationType.DeleteAll:
                     rtbText.AppendNewLine("Please verify data and click \"Next\" button to delete history for all contacts",
-                        boldNormalFont, Color.Black);
+                        bigFont, Color.Black);
                     break;
 
                 case OperationType.DeleteSelected:
                     // Text for selected opperation
                     rtbText.AppendNewLine("Please verify data and click \"Next\" button to delete history for the following contacts",
-                        boldNormalFont, Color.Black);
+                        bigFont, Color.Black);
                     // An empty contact list leaves only the header line.
                     foreach (SkypeContact current in data.ContactsToDelete)
                     {
@@ -59,7 +58,7 @@ namespace DeleteSkypeHistory.UIElements
                 case OperationType.Restore:
                     // Text for restore operation
                     rtbText.AppendNewLine("Please verify data and click \"Next\" button to restore from the selected backup:",
-                            boldNormalFont, Color.Black);
+                            bigFont, Color.Black);
                     rtbText.AppendNewLine(string.Format("    Backup file creation time: {0}",
                             data.BackupToRestore.CreationDate), contactFont, Color.DimGray);
                     break;
@@ -72,11 +71,11 @@ namespace DeleteSkypeHistory.UIElements
                 // actually blocked by the lock check in CanPressNext.
                 rtbText.AppendNewLine();
                 rtbText.AppendNewLine();
-                rtbText.AppendNewLine("Warning! ", boldNormalFont, Color.DarkRed);
+                rtbText.AppendNewLine("Warning! ", bigFont, Color.DarkRed);
                 string warningMessage = data.SkypeLogin.IsWin8App ? 
                     "Skype application is running as Windows 8 Store app and should be closed!" :
                     "Skype application is running and should be closed!";
-                rtbText.AppendNewLine(warningMessage, boldNormalFont, Color.Red);
+                rtbText.AppendNewLine(warningMessage, bigFont, Color.Red);
             }
             cbBackUp.Checked = data.CreateBackup;
         }

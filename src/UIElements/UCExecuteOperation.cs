@@ -20,7 +20,7 @@ namespace DeleteSkypeHistory.UIElements
         {
             Font defaultFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_DEFAULT, FontStyle.Regular);
-            Font boldNormalFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
+            Font bigFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Regular);
             Font boldBigFont = RichTextBoxFormatter.CreateFont(RichTextBoxFormatter.DEFAULT_FONT_NAME,
                 RichTextBoxFormatter.FONT_SIZE_BIG, FontStyle.Bold);
@@ -37,7 +37,7 @@ namespace DeleteSkypeHistory.UIElements
                 rtbText.Clear();
 
                 // Skype account
-                rtbText.Append("Skype account: ", boldNormalFont, Color.Black);
+                rtbText.Append("Skype account: ", bigFont, Color.Black);
                 rtbText.AppendNewLine(data.SkypeLogin.ToString(), boldBigFont, Color.Black);
 
                 if (data.CreateBackup)
@@ -52,7 +52,7 @@ namespace DeleteSkypeHistory.UIElements
                     case OperationType.DeleteSelected:
                         // Text for selected opperation
                         rtbText.AppendNewLine("The conversation history for the following contact(s) has been deleted succefully:",
-                            boldNormalFont, Color.Black);
+                            bigFont, Color.Black);
                         foreach (SkypeContact current in data.ContactsToDelete)
                         {
                             rtbText.AppendNewLine(string.Format("    {0} ({1})",
@@ -63,13 +63,13 @@ namespace DeleteSkypeHistory.UIElements
                     case OperationType.DeleteAll:
                         // Text for delete all opperation
                         rtbText.AppendNewLine("The conversation history for all contacts has been deleted succefully.",
-                            boldNormalFont, Color.Black);
+                            bigFont, Color.Black);
                         break;
 
                     case OperationType.Restore:
                         // Text for restore opperation
                         rtbText.AppendNewLine("The conversation history has been successfully restored from the selected backup:",
-                            boldNormalFont, Color.Black);
+                            bigFont, Color.Black);
                         rtbText.AppendNewLine(string.Format("    Backup file creation time: {0}",
                             data.BackupToRestore.CreationDate), contactFont, Color.DimGray);
                         break;
@@ -85,9 +85,9 @@ namespace DeleteSkypeHistory.UIElements
             }
             catch (Exception ex)
             {
-                rtbText.AppendNewLine("Delete Skype History has encountered a problem.", boldNormalFont, Color.DarkRed);
-                rtbText.AppendNewLine("We are sorry for the inconvenience.", boldNormalFont, Color.DimGray);
-                rtbText.AppendNewLine("Please leave your comments: http://product-site.example/contact.php", boldNormalFont, Color.DimGray);
+                rtbText.AppendNewLine("Delete Skype History has encountered a problem.", bigFont, Color.DarkRed);
+                rtbText.AppendNewLine("We are sorry for the inconvenience.", bigFont, Color.DimGray);
+                rtbText.AppendNewLine("Please leave your comments: http://product-site.example/contact.php", bigFont, Color.DimGray);
                 rtbText.AppendNewLine();
                 rtbText.AppendNewLine("Please click \"Close\" button to exit.", defaultFont, Color.DimGray);
 

@@ -110,9 +110,9 @@ namespace DeleteSkypeHistory.UIElements
             btnRight_Click(sender, e);
         }
 
-        private object GetSkypeContacts(object skypeLogingPath)
+        private object GetSkypeContacts(object skypeLoginPath)
         {
-            return SkypeDbManager.GetSkypeContacts(skypeLogingPath.ToString()).ToList();
+            return SkypeDbManager.GetSkypeContacts(skypeLoginPath.ToString()).ToList();
         }
 
         private void updateContactsList()
